@@ -12,7 +12,7 @@ namespace DrabeNix.Messenger.Tests
         }
 
         [Fact]
-        public void LogPath_WritesHeldMessageUnderThatPath()
+        public void LogWithPath_WritesHeldMessageUnderThatPath()
         {
             string _strFolder = LoggerTests.NewFolder();
 
