@@ -55,8 +55,7 @@ namespace DrabeNix.Messenger
             {
                 try
                 {
-                    FileStream _fs = File.Create(_strLog);
-                    _fs.Close();
+                    File.Create(_strLog).Close();
                 }
                 catch
                 {
