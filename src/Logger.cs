@@ -65,12 +65,12 @@ namespace DrabeNix.Messenger
 
             try
             {
-                using (StreamWriter _sr = File.AppendText(_strLog))
+                using (StreamWriter _sw = File.AppendText(_strLog))
                 {
                     // Each line is prefixed with the short time, e.g. "[14:05]Disk full".
-                    _sr.WriteLine("[{0}]{1}", _time.ToShortTimeString(), p_strMessage);
-                    _sr.Flush();
-                    _sr.Close();
+                    _sw.WriteLine("[{0}]{1}", _time.ToShortTimeString(), p_strMessage);
+                    _sw.Flush();
+                    _sw.Close();
                 }
             }
             catch
